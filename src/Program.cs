@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+using System.Collections.Generic;
+using System.Diagnostics;
+
+namespace ArduinoPad {
+	static class Program {
+		static int CountError = 0;
+		static List<string> Files = new List<string>() { "AutocompleteMenu.dll", "FastColoredTextBox.dll", "Nancy.dll" };
+
+		/// <summary>
+		///  The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main() {
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+
+			if (!MainForm.DEBUG) {
+				Application.ThreadException += Application_ThreadException;
+
+				try {
+					Application.Run(new MainForm());
+				} catch {
+					if (CheckFiles()) {
+						MessageBox.Show("Файлы были повреждены, необходимо установить заново!", "Ошибка 0x02");
+						Process.Start("Update.exe", "ArduinoPad.exe");
+					}
+				}
+			} else {
+				Application.Run(new MainForm());
+			}
+		}
+
+		static bool CheckFiles() {
+			foreach (var file in Files) {
+				if (!File.Exists(file)) {
+					return true;
+				}
+			}
+
+			return false;
+		}
+
+		static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e) {
+			if (CountError == 5) {
+				Application.Exit();
+			}
+
+			CountError++;
+
+			Directory.CreateDirectory("Errors");
+			File.WriteAllText("Errors\\" + DateTime.Now.ToString().Split(' ')[0] + "-" + DateTime.Now.ToString().Split(' ')[1].Replace(":", ".") + ".txt",
+				$"{e.Exception.Message}\n\n{e.Exception.StackTrace}\n\n{e.Exception.TargetSite}\n\n{e.Exception}");
+
+			MessageBox.Show($"{e.Exception.Message}\n\n{e.Exception.StackTrace}\n\n{e.Exception.TargetSite}\n\n{e.Exception}", "ошибка");
+		}
+	}
+}
