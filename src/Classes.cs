@@ -50,5 +50,6 @@ namespace ArduinoPad {
         public int TimeDeltaAutoSave { get; set; } = 300;
         public int ColorSyntacticInterval { get; set; } = 500;
         public bool ColorSyntacticAutoChangeInterval { get; set; } = true;
+        public string UpdateServer { get; set; } = "http://localhost:8125/";
     }
 }

@@ -33,7 +33,7 @@ namespace ArduinoPad {
 			}
 		}
 
-		static bool CheckFiles() {
+		internal static bool CheckFiles() {
 			foreach (var file in Files) {
 				if (!File.Exists(file)) {
 					return true;

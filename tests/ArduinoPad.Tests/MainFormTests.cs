@@ -1,0 +1,86 @@
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace ArduinoPad.Tests {
+	public class MainFormTests {
+		[Fact]
+		public void NewProjectIsCreatedAndReopened() {
+			using (var box = new Sandbox()) {
+				MainForm form = box.Start();
+				string name = MainForm.ProjectJSON.Name;
+				Assert.True(File.Exists(box.Folder + "/Projects/" + name + "/main/main.ino"));
+				Assert.Equal(new[] { "main.ino" }, form.FilesList.Items.Cast<string>());
+				Assert.Contains("void setup()", form.Editor.Text);
+
+				form = box.Restart();
+				Assert.Equal(name, MainForm.ProjectJSON.Name);
+				Assert.Equal("1.0.0", MainForm.ProjectJSON.Version);
+				Assert.Single(Directory.GetDirectories(box.Folder + "/Projects"));
+
+				// A folder without temp\Project.json is no project: the open one stays.
+				Directory.CreateDirectory(box.Folder + "/Other");
+				Assert.False(form.OpenProject(box.Folder + "/Other"));
+				Assert.Equal(name, MainForm.ProjectJSON.Name);
+			}
+		}
+
+		[Fact]
+		public void SaveWritesTheFileAndCountsTheChange() {
+			using (var box = new Sandbox()) {
+				MainForm form = box.Start();
+				form.Editor.Text = "void loop() {}\n";
+				form.Save();
+
+				Assert.Equal("void loop() {}\n", File.ReadAllText(MainForm.ProjectJSON.LoadFiles[0]));
+				box.Restart();
+				Assert.Equal(1, MainForm.ProjectJSON.CountChanges);
+				Assert.Single(MainForm.ProjectJSON.TimeChanges);
+				Assert.Equal("void loop() {}\n", box.Form.Editor.Text);
+			}
+		}
+
+		[Fact]
+		public void SettingsSurviveARestart() {
+			using (var box = new Sandbox()) {
+				box.Start();
+				MainForm.SettingsJSON.FontSizeRedactor = 16f;
+				MainForm.SettingsJSON.FilterFiles.Add("h");
+
+				MainForm form = box.Restart();
+				Assert.True(File.Exists(box.Folder + "/Settings/Settings.json"));
+				Assert.Equal(16f, MainForm.SettingsJSON.FontSizeRedactor);
+				Assert.Equal(16f, form.Editor.Font.Size);
+				Assert.Contains("h", MainForm.SettingsJSON.FilterFiles);
+			}
+		}
+
+		[Fact]
+		public void ExitNoSaveWritesNothing() {
+			using (var box = new Sandbox()) {
+				MainForm form = box.Start();
+				string file = MainForm.ProjectJSON.LoadFiles[0];
+				string text = File.ReadAllText(file);
+				form.Editor.Text = "changed";
+				MainForm.SettingsJSON.Command.Add("ExitNoSave");
+				form.Close();
+
+				Assert.False(File.Exists(box.Folder + "/Settings/Settings.json"));
+				Assert.Equal(text, File.ReadAllText(file));
+			}
+		}
+
+		[Fact]
+		public void LoadDropsADefaultLibThatNoLibraryHolds() {
+			using (var box = new Sandbox()) {
+				Directory.CreateDirectory("Lib");
+				File.WriteAllText("Lib/Mine.txt", "Mine.custom\nfoo\tKEYWORD2\n");
+				Directory.CreateDirectory("Settings");
+				File.WriteAllText("Settings/Settings.json", "{\"DefaultLib\":[\"Arduino\",\"Nothing\",\"Mine.custom\"],\"CheckUpdate\":false}");
+
+				box.Start();
+				Assert.Equal(new[] { "Arduino", "Mine.custom" }, MainForm.SettingsJSON.DefaultLib);
+			}
+		}
+	}
+}
