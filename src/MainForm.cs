@@ -16,7 +16,7 @@ namespace ArduinoPad {
 		/// <summary>
 		/// False: Program catches the errors and writes them to Errors\.
 		/// </summary>
-		public static bool DEBUG = false;
+		public const bool DEBUG = false;
 		public static Settings SettingsJSON = new Settings();
 		public static Project ProjectJSON = new Project();
 

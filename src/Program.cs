@@ -21,7 +21,7 @@ namespace ArduinoPad {
 				Application.ThreadException += Application_ThreadException;
 
 				try {
-					Application.Run(new MainForm());
+					Application.Run(CreateMainForm());
 				} catch {
 					if (CheckFiles()) {
 						MessageBox.Show("Файлы были повреждены, необходимо установить заново!", "Ошибка 0x02");
@@ -31,6 +31,13 @@ namespace ArduinoPad {
 			} else {
 				Application.Run(new MainForm());
 			}
+		}
+
+		/// <summary>
+		/// Mono compiles a method with every type it names: apart from Main, a missing DLL of the main window fails inside Main's try.
+		/// </summary>
+		static Form CreateMainForm() {
+			return new MainForm();
 		}
 
 		internal static bool CheckFiles() {
