@@ -57,7 +57,7 @@ namespace ArduinoPad {
 				if (Directory.Exists(el)) {
 					foreach (string el2 in Directory.GetDirectories(el)) {
 						foreach (string el3 in Directory.GetFiles(el2)) {
-							string n = el3.Split('\\').Last();
+							string n = el3.Split('\\', '/').Last();
 							
 							if (el3.Contains(".h") && !AllLibFind.ContainsKey(n)) {
 								AllLibFind.Add(n, el3);
@@ -67,7 +67,7 @@ namespace ArduinoPad {
 
 						if (Directory.Exists(el2 + "\\src")) {
 							foreach (string el4 in Directory.GetFiles(el2 + "\\src")) {
-								string n = el4.Split('\\').Last();
+								string n = el4.Split('\\', '/').Last();
 								
 								if (el4.Contains(".h") && !AllLibFind.ContainsKey(n)) {
 									AllLibFind.Add(n, el4);
@@ -121,7 +121,7 @@ namespace ArduinoPad {
 					check = 0;
 
 					foreach (string el2 in Directory.GetFiles(el)) {
-						if (el2.Split('\\').Last() == lib_name) {
+						if (el2.Split('\\', '/').Last() == lib_name) {
 							check = 1;
 
 							if (!File.Exists(el + @"\keywords.txt")) {
@@ -154,7 +154,7 @@ namespace ArduinoPad {
 					if (check == 0) {
 						if (Directory.Exists(el + "\\src")) {
 							foreach (var el2 in Directory.GetFiles(el + "\\src")) {
-								if (el2.Split('\\').Last() == lib_name) {
+								if (el2.Split('\\', '/').Last() == lib_name) {
 									if (!File.Exists(el + @"\keywords.txt")) {
 										return null;
 									}
@@ -229,7 +229,7 @@ namespace ArduinoPad {
 			List<string> command = new List<string>();
 
 			foreach (var file in Directory.GetFiles(lib)) {
-				if (file.Split('\\').Last() == "keywords.txt") {
+				if (file.Split('\\', '/').Last() == "keywords.txt") {
 
 					var data = File.ReadAllText(file, Encoding.UTF8).Split('\n');
 					foreach (var item in data) {

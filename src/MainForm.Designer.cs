@@ -103,6 +103,7 @@ namespace ArduinoPad
             this.Editor.Name = "Editor";
             this.Editor.TabIndex = 1;
             this.Editor.TextChanged += new System.EventHandler(this.Editor_TextChanged);
+            this.Editor.TextChangedDelayed += new System.EventHandler(this.Editor_TextChangedDelayed);
             // 
             // autocompleteMenu1
             // 

@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using Nancy.Json;
@@ -29,6 +31,18 @@ namespace ArduinoPad {
 		/// </summary>
 		string OpenFile = "";
 		bool Changed;
+
+		/// <summary>
+		/// The headers the open file includes, as the keywords were last built.
+		/// </summary>
+		List<string> Includes = new List<string>();
+
+		static readonly Dictionary<string, Color> StyleColors = new Dictionary<string, Color>() {
+			{ "orange", Color.Orange },
+			{ "dark_orange", Color.DarkOrange },
+			{ "Light_blue", Color.DodgerBlue },
+			{ "DarkOliveGreen", Color.DarkOliveGreen }
+		};
 
 		public MainForm() {
 			InitializeComponent();
@@ -112,6 +126,63 @@ namespace ArduinoPad {
 			Editor.Text = File.ReadAllText(file, Encoding.UTF8);
 			Changed = false;
 			FilesList.SelectedIndex = ProjectJSON.LoadFiles.IndexOf(file);
+			LoadKeyWords();
+		}
+
+		/// <summary>
+		/// Builds the keywords of the default libraries, of the headers the open file includes and of the project's types, then colours the text.
+		/// </summary>
+		internal void LoadKeyWords() {
+			LibrariesAndParameters.Style.Clear();
+			LibrariesAndParameters.IncludeLib.Clear();
+			List<string> words = LibrariesAndParameters.LoadArduinoKeyWords();
+
+			Includes = FindIncludes();
+			foreach (string header in Includes) {
+				if (SettingsJSON.DefaultLib.Contains(header) || LibrariesAndParameters.AllLibFind.ContainsKey(header)) {
+					words.AddRange(LibrariesAndParameters.LoadSyntactic(header) ?? new List<string>());
+				}
+			}
+
+			foreach (string type in CustomType.CustomTypeList) {
+				LibrariesAndParameters.SortOnColor(type, "DarkOliveGreen");
+				words.Add(type);
+			}
+
+			autocompleteMenu1.SetAutocompleteItems(words);
+			ColorText();
+		}
+
+		List<string> FindIncludes() {
+			return Regex.Matches(Editor.Text, "#include\\s*[<\"]([^>\"]+)[>\"]").Cast<Match>().Select(match => match.Groups[1].Value).Distinct().ToList();
+		}
+
+		void ColorText() {
+			Editor.ClearStyle();
+
+			foreach (var style in LibrariesAndParameters.Style) {
+				List<string> words = style.Value.Where(word => !string.IsNullOrEmpty(word)).Distinct().ToList();
+				if (words.Count > 0 && StyleColors.ContainsKey(style.Key)) {
+					Editor.SetStyle(StyleColors[style.Key], string.Join("|", words.Select(Regex.Escape)));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Adds the types that the open file declares with class, struct or enum to the project's types.
+		/// </summary>
+		void AddCustomTypes() {
+			int count = CustomType.CustomTypeList.Count;
+
+			foreach (Match match in Regex.Matches(Editor.Text, @"\b(?:class|struct|enum(?:\s+class)?)\s+([A-Za-z_]\w*)")) {
+				if (!CustomType.CustomTypeList.Contains(match.Groups[1].Value)) {
+					CustomType.CustomTypeList.Add(match.Groups[1].Value);
+				}
+			}
+
+			if (CustomType.CustomTypeList.Count != count) {
+				LoadKeyWords();
+			}
 		}
 
 		void CloseFile() {
@@ -129,6 +200,7 @@ namespace ArduinoPad {
 			}
 
 			Changed = false;
+			AddCustomTypes();
 			ProjectJSON.CountChanges++;
 			ProjectJSON.TimeChanges.Add(DateTime.Now.ToString());
 			SaveProject();
@@ -211,6 +283,15 @@ namespace ArduinoPad {
 
 		private void Editor_TextChanged(object sender, EventArgs e) {
 			Changed = true;
+			Editor.DelayedTextChangedInterval = SettingsJSON.ColorSyntacticAutoChangeInterval ? Math.Max(1, Math.Min(2000, Editor.TextLength / 10)) : SettingsJSON.ColorSyntacticInterval;
+		}
+
+		private void Editor_TextChangedDelayed(object sender, EventArgs e) {
+			if (FindIncludes().SequenceEqual(Includes)) {
+				ColorText();
+			} else {
+				LoadKeyWords();
+			}
 		}
 
 		private void FilesList_Click(object sender, EventArgs e) {

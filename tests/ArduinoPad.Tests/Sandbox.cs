@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,6 +52,26 @@ namespace ArduinoPad.Tests {
 		public void Pump() {
 			Application.DoEvents();
 			Assert.Null(error);
+		}
+
+		/// <summary>
+		/// Pumps messages until the editor's delayed "text changed" event has had time to run.
+		/// </summary>
+		public void WaitForColours() {
+			DateTime end = DateTime.Now.AddMilliseconds(Form.Editor.DelayedTextChangedInterval + 300);
+			while (DateTime.Now < end) {
+				Pump();
+				System.Threading.Thread.Sleep(10);
+			}
+		}
+
+		/// <summary>
+		/// The colour the editor shows the first whole-word occurrence of word in.
+		/// </summary>
+		public Color ColorOf(string word) {
+			int index = Regex.Match(Form.Editor.Text, @"\b" + Regex.Escape(word) + @"\b").Index;
+			Form.Editor.Select(index, 1);
+			return Form.Editor.SelectionColor;
 		}
 
 		public void Dispose() {
