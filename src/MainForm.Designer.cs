@@ -22,11 +22,13 @@ namespace ArduinoPad
             this.OpenProjectMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.SaveMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ExitMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.SettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.FilesList = new System.Windows.Forms.ListBox();
             this.Editor = new FastColoredTextBoxNS.FastColoredTextBox();
             this.autocompleteMenu1 = new AutocompleteMenuNS.AutocompleteMenu();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.AutoSaveTimer = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.splitContainer1.Panel1.SuspendLayout();
             this.splitContainer1.Panel2.SuspendLayout();
@@ -36,7 +38,8 @@ namespace ArduinoPad
             // menuStrip1
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.FileMenu});
+            this.FileMenu,
+            this.SettingsMenu});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(900, 24);
@@ -77,6 +80,12 @@ namespace ArduinoPad
             this.ExitMenu.Text = "Выход";
             this.ExitMenu.Click += new System.EventHandler(this.ExitMenu_Click);
             // 
+            // SettingsMenu
+            // 
+            this.SettingsMenu.Name = "SettingsMenu";
+            this.SettingsMenu.Text = "Настройки";
+            this.SettingsMenu.Click += new System.EventHandler(this.SettingsMenu_Click);
+            // 
             // splitContainer1
             // 
             this.splitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -113,6 +122,10 @@ namespace ArduinoPad
             // 
             this.folderBrowserDialog1.Description = "Папка проекта";
             // 
+            // AutoSaveTimer
+            // 
+            this.AutoSaveTimer.Tick += new System.EventHandler(this.AutoSaveTimer_Tick);
+            // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -141,10 +154,12 @@ namespace ArduinoPad
         private System.Windows.Forms.ToolStripMenuItem OpenProjectMenu;
         private System.Windows.Forms.ToolStripMenuItem SaveMenu;
         private System.Windows.Forms.ToolStripMenuItem ExitMenu;
+        private System.Windows.Forms.ToolStripMenuItem SettingsMenu;
         private System.Windows.Forms.SplitContainer splitContainer1;
         internal System.Windows.Forms.ListBox FilesList;
         internal FastColoredTextBoxNS.FastColoredTextBox Editor;
         private AutocompleteMenuNS.AutocompleteMenu autocompleteMenu1;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
+        internal System.Windows.Forms.Timer AutoSaveTimer;
     }
 }

@@ -119,6 +119,8 @@ namespace ArduinoPad {
 					FilesList.Items.Add(file.Split('\\', '/').Last());
 				}
 			}
+
+			FilesList.SelectedIndex = ProjectJSON.LoadFiles.IndexOf(OpenFile);
 		}
 
 		internal void OpenInEditor(string file) {
@@ -236,8 +238,83 @@ namespace ArduinoPad {
 				WindowState = FormWindowState.Normal;
 			}
 
-			Editor.Font = new System.Drawing.Font(Editor.Font.FontFamily, SettingsJSON.FontSizeRedactor);
-			FilesList.Font = new System.Drawing.Font(FilesList.Font.FontFamily, SettingsJSON.FontSizeFiles);
+			Editor.Font = new Font(Editor.Font.FontFamily, SettingsJSON.FontSizeRedactor);
+			FilesList.Font = new Font(FilesList.Font.FontFamily, SettingsJSON.FontSizeFiles);
+			AutoSaveTimer.Interval = SettingsJSON.TimeDeltaAutoSave * 1000;
+			AutoSaveTimer.Enabled = SettingsJSON.AutoSave;
+			SetColorInterval();
+			// A new font clears the colours.
+			ColorText();
+		}
+
+		/// <summary>
+		/// The delay of the colouring after the last edit: the setting, or with ColorSyntacticAutoChangeInterval one that follows the length of the text.
+		/// </summary>
+		void SetColorInterval() {
+			Editor.DelayedTextChangedInterval = SettingsJSON.ColorSyntacticAutoChangeInterval ? Math.Max(1, Math.Min(2000, Editor.TextLength / 10)) : SettingsJSON.ColorSyntacticInterval;
+		}
+
+		/// <summary>
+		/// Applies what the settings dialog changed and writes the settings.
+		/// </summary>
+		internal void ApplySettingsForm(string projectFolderName) {
+			if (SettingsJSON.Command.Contains("ExitNoSave")) {
+				// The reset has started the program anew; under Mono this one's message loop still waits after the dialog.
+				Environment.Exit(0);
+				return;
+			}
+
+			Dictionary<string, string> flags = LibrariesAndParameters.ChangeSettingsCheck;
+
+			if (Command.RenameProject) {
+				Command.RenameProject = false;
+				RenameProject(projectFolderName);
+			}
+
+			if (flags["RestartFiles"] == "1") {
+				LoadFileList();
+				if (OpenFile != "" && !File.Exists(OpenFile)) {
+					CloseFile();
+				}
+			}
+
+			if (flags["RestartStyle"] == "1" || flags["SaveCustomStyle"] == "1") {
+				LoadKeyWords();
+			}
+
+			if (flags["WriteInfoProject"] == "1" || flags["SaveCustomStyle"] == "1") {
+				SaveProject();
+			}
+
+			foreach (string flag in flags.Keys.ToList()) {
+				flags[flag] = "0";
+			}
+
+			ApplySettings();
+			SaveSettings();
+		}
+
+		/// <summary>
+		/// Moves the project's folder to the sibling folder name.
+		/// </summary>
+		void RenameProject(string name) {
+			string old = ProjectJSON.Path;
+			string path = old.Substring(0, old.LastIndexOfAny(new[] { '\\', '/' }) + 1) + name;
+			if (name == "" || path == old) {
+				return;
+			}
+
+			Directory.Move(old, path);
+			ProjectJSON.Path = path;
+			ProjectJSON.FolderInoFiles = path + ProjectJSON.ShortFolderInoFiles;
+			ProjectJSON.ListHide = ProjectJSON.ListHide.Select(file => file.StartsWith(old) ? path + file.Substring(old.Length) : file).ToList();
+			SettingsJSON.LastProject = path;
+			if (OpenFile != "") {
+				OpenFile = path + OpenFile.Substring(old.Length);
+			}
+
+			SaveProject();
+			LoadFileList();
 		}
 
 		public static void WriteToBinaryFile<T>(string filePath, T objectToWrite, bool append = false) {
@@ -283,7 +360,7 @@ namespace ArduinoPad {
 
 		private void Editor_TextChanged(object sender, EventArgs e) {
 			Changed = true;
-			Editor.DelayedTextChangedInterval = SettingsJSON.ColorSyntacticAutoChangeInterval ? Math.Max(1, Math.Min(2000, Editor.TextLength / 10)) : SettingsJSON.ColorSyntacticInterval;
+			SetColorInterval();
 		}
 
 		private void Editor_TextChangedDelayed(object sender, EventArgs e) {
@@ -318,6 +395,17 @@ namespace ArduinoPad {
 
 			SaveAll();
 			OpenProject(folderBrowserDialog1.SelectedPath);
+		}
+
+		private void SettingsMenu_Click(object sender, EventArgs e) {
+			using (SettingsForm form = new SettingsForm()) {
+				form.ShowDialog(this);
+				ApplySettingsForm(form.ProjectFolderName);
+			}
+		}
+
+		private void AutoSaveTimer_Tick(object sender, EventArgs e) {
+			SaveAll();
 		}
 
 		private void SaveMenu_Click(object sender, EventArgs e) {

@@ -128,10 +128,10 @@ namespace ArduinoPad
             var tmp = "";
             foreach (var i in MainForm.ProjectJSON.ListHide)
             {
-                if (!ListPath.ContainsKey(i.Replace(MainForm.ProjectJSON.FolderInoFiles + "\\", "")))
+                if (!ListPath.ContainsKey(i.Split('\\', '/').Last()))
                 {
-                    RemoveListFiles.Items.Add(i.Replace(MainForm.ProjectJSON.FolderInoFiles + "\\", "").ToString());
-                    ListPath.Add(i.Replace(MainForm.ProjectJSON.FolderInoFiles + "\\", "").ToString(), i);
+                    RemoveListFiles.Items.Add(i.Split('\\', '/').Last().ToString());
+                    ListPath.Add(i.Split('\\', '/').Last().ToString(), i);
                 }
             }
 
@@ -140,11 +140,11 @@ namespace ArduinoPad
                 var gett = Directory.GetFiles(MainForm.ProjectJSON.FolderInoFiles);
                 foreach (var i in gett)
                 {
-                    tmp = i.Replace(MainForm.ProjectJSON.FolderInoFiles + "\\", "").ToString();
+                    tmp = i.Split('\\', '/').Last().ToString();
                     if (!ListPath.ContainsKey(tmp)) { ListPath.Add(tmp, i); }
 
                     if ((MainForm.SettingsJSON.FilterFiles.Contains(i.Split('.').Last())) &&
-                        (!MainForm.ProjectJSON.ListHide.Contains(tmp)))
+                        (!MainForm.ProjectJSON.ListHide.Contains(i)))
                     {
                         ListFilesProject.Items.Add(tmp);
                     }
@@ -153,11 +153,11 @@ namespace ArduinoPad
                 foreach (var i in LibrariesAndParameters.NeedLoadFile)
                     if (i != "")
                     {
-                        tmp = i.Replace(MainForm.ProjectJSON.FolderInoFiles + "\\", "").ToString();
+                        tmp = i.Split('\\', '/').Last().ToString();
                         if (!ListPath.ContainsKey(tmp)) { ListPath.Add(tmp, i); }
 
                         if ((LibrariesAndParameters.FilterFiles.Contains(i.Split('.').Last())) &&
-                            (!MainForm.ProjectJSON.ListHide.Contains(tmp)))
+                            (!MainForm.ProjectJSON.ListHide.Contains(i)))
                         {
                             ListFilesProject.Items.Add(tmp);
                         }
@@ -201,7 +201,7 @@ namespace ArduinoPad
             CheckAutoSave.Checked = MainForm.SettingsJSON.AutoSave;
             InfoFile.Checked = MainForm.SettingsJSON.InfoFile;
             InfoDirectory.Checked = MainForm.SettingsJSON.InfoDirectory;
-            NameFolderProject.Text = MainForm.ProjectJSON.Path.Split('\\').Last();
+            NameFolderProject.Text = MainForm.ProjectJSON.Path.Split('\\', '/').Last();
             TimeDeltaAutoSave.Text = MainForm.SettingsJSON.TimeDeltaAutoSave.ToString();
 
             NameProject.Text = MainForm.ProjectJSON.Name;
