@@ -91,7 +91,7 @@ namespace ArduinoPad
         {
             foreach (var dir in Directory.GetDirectories(path))
             {
-                if (dir.Split('\\').Last() != "Release" && dir.Split('\\').Last() != "Backup")
+                if (dir.Split('\\', '/').Last() != "Release" && dir.Split('\\', '/').Last() != "Backup")
                 {
                     ++all_count;
                     ++count;
@@ -118,7 +118,7 @@ namespace ArduinoPad
         {
             foreach (var dir in Directory.GetDirectories(path))
             {
-                if (dir.Split('\\').Last() != "Release" && dir.Split('\\').Last() != "Backup")
+                if (dir.Split('\\', '/').Last() != "Release" && dir.Split('\\', '/').Last() != "Backup")
                 {
                     Directory.CreateDirectory(path_to + "\\" + dir.Replace(main_dir, ""));
                     ++count_now;
@@ -250,8 +250,8 @@ namespace ArduinoPad
             stWatch.Start();
             foreach (var file in Directory.GetFiles(MainForm.SettingsJSON.LastProject + "\\temp"))
             {
-                // Removing the project's temp prefix leaves only the bare file name.
-                File.Copy(file, bpath + "\\temp\\" + file.Replace($"{MainForm.SettingsJSON.LastProject}\\temp\\", ""));
+                // Each temp file is copied under its bare file name.
+                File.Copy(file, bpath + "\\temp\\" + file.Split('\\', '/').Last());
                 ++count_now;
                 path_now = file.Replace(MainForm.SettingsJSON.LastProject, "");
                 try

@@ -23,6 +23,10 @@ namespace ArduinoPad
             this.SaveMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ExitMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.SettingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ProjectMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReleaseMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.ReleaseLibrariesMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.BackupMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.FilesList = new System.Windows.Forms.ListBox();
             this.Editor = new FastColoredTextBoxNS.FastColoredTextBox();
@@ -39,6 +43,7 @@ namespace ArduinoPad
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.FileMenu,
+            this.ProjectMenu,
             this.SettingsMenu});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
@@ -79,6 +84,33 @@ namespace ArduinoPad
             this.ExitMenu.Name = "ExitMenu";
             this.ExitMenu.Text = "Выход";
             this.ExitMenu.Click += new System.EventHandler(this.ExitMenu_Click);
+            // 
+            // ProjectMenu
+            // 
+            this.ProjectMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.ReleaseMenu,
+            this.ReleaseLibrariesMenu,
+            this.BackupMenu});
+            this.ProjectMenu.Name = "ProjectMenu";
+            this.ProjectMenu.Text = "Проект";
+            // 
+            // ReleaseMenu
+            // 
+            this.ReleaseMenu.Name = "ReleaseMenu";
+            this.ReleaseMenu.Text = "Финальная сборка";
+            this.ReleaseMenu.Click += new System.EventHandler(this.ReleaseMenu_Click);
+            // 
+            // ReleaseLibrariesMenu
+            // 
+            this.ReleaseLibrariesMenu.Name = "ReleaseLibrariesMenu";
+            this.ReleaseLibrariesMenu.Text = "Финальная сборка с библиотеками";
+            this.ReleaseLibrariesMenu.Click += new System.EventHandler(this.ReleaseLibrariesMenu_Click);
+            // 
+            // BackupMenu
+            // 
+            this.BackupMenu.Name = "BackupMenu";
+            this.BackupMenu.Text = "Резервная копия";
+            this.BackupMenu.Click += new System.EventHandler(this.BackupMenu_Click);
             // 
             // SettingsMenu
             // 
@@ -155,6 +187,10 @@ namespace ArduinoPad
         private System.Windows.Forms.ToolStripMenuItem SaveMenu;
         private System.Windows.Forms.ToolStripMenuItem ExitMenu;
         private System.Windows.Forms.ToolStripMenuItem SettingsMenu;
+        private System.Windows.Forms.ToolStripMenuItem ProjectMenu;
+        private System.Windows.Forms.ToolStripMenuItem ReleaseMenu;
+        private System.Windows.Forms.ToolStripMenuItem ReleaseLibrariesMenu;
+        private System.Windows.Forms.ToolStripMenuItem BackupMenu;
         private System.Windows.Forms.SplitContainer splitContainer1;
         internal System.Windows.Forms.ListBox FilesList;
         internal FastColoredTextBoxNS.FastColoredTextBox Editor;

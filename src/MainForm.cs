@@ -11,6 +11,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.VisualBasic;
 using Nancy.Json;
 
 namespace ArduinoPad {
@@ -395,6 +396,31 @@ namespace ArduinoPad {
 
 			SaveAll();
 			OpenProject(folderBrowserDialog1.SelectedPath);
+		}
+
+		/// <summary>
+		/// Saves, then makes a release ("Release") or backup ("Backup") copy of the project in CreateReleaseProjectForm.
+		/// </summary>
+		void CreateCopy(string work, bool libCopy, string message) {
+			SaveAll();
+			using (CreateReleaseProjectForm form = new CreateReleaseProjectForm()) {
+				form.work = work;
+				form.LibCopy = libCopy;
+				form.message = message;
+				form.ShowDialog(this);
+			}
+		}
+
+		private void ReleaseMenu_Click(object sender, EventArgs e) {
+			CreateCopy("Release", false, "");
+		}
+
+		private void ReleaseLibrariesMenu_Click(object sender, EventArgs e) {
+			CreateCopy("Release", true, "");
+		}
+
+		private void BackupMenu_Click(object sender, EventArgs e) {
+			CreateCopy("Backup", false, Interaction.InputBox("Заметка к резервной копии:", "Резервная копия", ""));
 		}
 
 		private void SettingsMenu_Click(object sender, EventArgs e) {
