@@ -61,11 +61,11 @@ namespace ArduinoPad {
 			LibrariesAndParameters.Load();
 			LibrariesAndParameters.FindAllLib();
 
+			ApplySettings();
 			if (SettingsJSON.LastProject == null || !OpenProject(SettingsJSON.LastProject)) {
 				NewProject();
 			}
 
-			ApplySettings();
 			new Thread(() => CheckCorrectFiles(false, SettingsJSON.CheckUpdate)) { IsBackground = true }.Start();
 		}
 

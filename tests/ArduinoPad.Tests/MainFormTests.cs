@@ -75,8 +75,7 @@ namespace ArduinoPad.Tests {
 			using (var box = new Sandbox()) {
 				Directory.CreateDirectory("Lib");
 				File.WriteAllText("Lib/Mine.txt", "Mine.custom\nfoo\tKEYWORD2\n");
-				Directory.CreateDirectory("Settings");
-				File.WriteAllText("Settings/Settings.json", "{\"DefaultLib\":[\"Arduino\",\"Nothing\",\"Mine.custom\"],\"CheckUpdate\":false}");
+				box.WriteSettings("{\"DefaultLib\":[\"Arduino\",\"Nothing\",\"Mine.custom\"],\"CheckUpdate\":false}");
 
 				box.Start();
 				Assert.Equal(new[] { "Arduino", "Mine.custom" }, MainForm.SettingsJSON.DefaultLib);

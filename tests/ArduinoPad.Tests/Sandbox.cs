@@ -43,6 +43,14 @@ namespace ArduinoPad.Tests {
 			return Form;
 		}
 
+		/// <summary>
+		/// Settings\Settings.json as the user left it before the start.
+		/// </summary>
+		public void WriteSettings(string json) {
+			Directory.CreateDirectory("Settings");
+			File.WriteAllText("Settings/Settings.json", json);
+		}
+
 		public MainForm Restart() {
 			Form.Close();
 			Form.Dispose();

@@ -4,18 +4,13 @@ using Xunit;
 
 namespace ArduinoPad.Tests {
 	public class SyntaxTests {
-		static void WriteSettings(string json) {
-			Directory.CreateDirectory("Settings");
-			File.WriteAllText("Settings/Settings.json", json);
-		}
-
 		[Fact]
 		public void AnIncludedLibraryIsColouredByItsKeywords() {
 			using (var box = new Sandbox()) {
 				Directory.CreateDirectory("libs/Servo/src");
 				File.WriteAllText("libs/Servo/src/Servo.h", "");
 				File.WriteAllText("libs/Servo/keywords.txt", "# Servo\nServo\tKEYWORD1\nattach\tKEYWORD2\nSERVO_MAX\tLITERAL1\n");
-				WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
+				box.WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
 
 				MainForm form = box.Start();
 				form.Editor.Text = "#include <Servo.h>\nServo s;\nvoid setup() { s.attach(SERVO_MAX); }\n";
@@ -48,7 +43,7 @@ namespace ArduinoPad.Tests {
 				Directory.CreateDirectory("Lib");
 				File.WriteAllText("Lib/always.txt", "Always.custom\nspin\tKEYWORD2\n");
 				File.WriteAllText("Lib/motors.txt", "Motors.h\nturn\tLITERAL1\n");
-				WriteSettings("{\"DefaultLib\":[\"Arduino\",\"SoftwareSerial\",\"StyleC/CPP\",\"Always.custom\",\"Motors.h\"],\"CheckUpdate\":false}");
+				box.WriteSettings("{\"DefaultLib\":[\"Arduino\",\"SoftwareSerial\",\"StyleC/CPP\",\"Always.custom\",\"Motors.h\"],\"CheckUpdate\":false}");
 
 				MainForm form = box.Start();
 				form.Editor.Text = "spin(); turn();\n";
@@ -67,7 +62,7 @@ namespace ArduinoPad.Tests {
 			using (var box = new Sandbox()) {
 				Directory.CreateDirectory("libs/Plain");
 				File.WriteAllText("libs/Plain/Plain.h", "");
-				WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
+				box.WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
 
 				MainForm form = box.Start();
 				form.Editor.Text = "#include <Plain.h>\nplain();\n";
