@@ -84,7 +84,6 @@ namespace ArduinoPad.Tests {
 				Assert.Same(MainForm.ProjectJSON.CustomType, CustomType.CustomTypeList);
 				Assert.Equal(Color.DarkOliveGreen, box.ColorOf("Motor"));
 				box.Restart();
-				box.WaitForColours();
 				Assert.Equal(Color.DarkOliveGreen, box.ColorOf("Motor"));
 			}
 		}
