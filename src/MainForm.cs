@@ -284,6 +284,7 @@ namespace ArduinoPad {
 			}
 
 			if (flags["WriteInfoProject"] == "1" || flags["SaveCustomStyle"] == "1") {
+				Text = "ArduinoPad - " + ProjectJSON.Name;
 				SaveProject();
 			}
 
@@ -340,7 +341,11 @@ namespace ArduinoPad {
 					if (new Version(version) > Assembly.GetExecutingAssembly().GetName().Version) {
 						if (ShowMessage("Доступна новая версия " + version + ". Обновить?", "Обновление", MessageBoxButtons.YesNo) == DialogResult.Yes) {
 							Process.Start("Update.exe", "ArduinoPad.exe");
-							Main.Invoke(new Action(Main.Close));
+							Main.Invoke(new Action(() => {
+								// Closes every window, saving as the main window's closing does; under Mono a dialog's loop then keeps the program waiting.
+								Application.Exit();
+								Environment.Exit(0);
+							}));
 						}
 					} else if (showMessage) {
 						ShowMessage("Установлена последняя версия.", "Обновление", MessageBoxButtons.OK);

@@ -118,6 +118,7 @@ namespace ArduinoPad.Tests {
 				});
 				string json = File.ReadAllText(MainForm.ProjectJSON.Path + "/temp/Project.json");
 				Assert.Contains("\"Name\":\"Blink\"", json);
+				Assert.Equal("ArduinoPad - Blink", form.Text);
 				Assert.Contains("\"Version\":\"2.0.0\"", json);
 				Assert.Contains("\"CustomType\":[]", json);
 				Assert.Equal(form.Editor.ForeColor, box.ColorOf("Motor"));
