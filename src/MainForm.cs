@@ -342,7 +342,7 @@ namespace ArduinoPad {
 						if (ShowMessage("Доступна новая версия " + version + ". Обновить?", "Обновление", MessageBoxButtons.YesNo) == DialogResult.Yes) {
 							Process.Start("Update.exe", "ArduinoPad.exe");
 							Main.Invoke(new Action(() => {
-								// Closes every window, saving as the main window's closing does; under Mono a dialog's loop then keeps the program waiting.
+								// Closes every window, saving as the main window's closing does; under Mono a dialog open over it leaves the message loop waiting, so the process ends here.
 								Application.Exit();
 								Environment.Exit(0);
 							}));
