@@ -38,6 +38,9 @@ namespace ArduinoPad {
 		public static void LoadLibCustom() {
 			foreach (string el in Directory.GetFiles(Directory.GetCurrentDirectory() + "\\Lib")) {
 				string[] data = File.ReadAllLines(el, Encoding.UTF8);
+				if (data.Length == 0) {
+					continue;
+				}
 				List<string> list = new List<string>();
 
 				for (int i = 0; i < data.Length; i++) {
@@ -46,7 +49,7 @@ namespace ArduinoPad {
 					}
 				}
 
-				KeyWord.CustomLib.Add(data[0], list);
+				KeyWord.CustomLib[data[0]] = list;
 			}
 		}
 
@@ -59,7 +62,7 @@ namespace ArduinoPad {
 						foreach (string el3 in Directory.GetFiles(el2)) {
 							string n = el3.Split('\\', '/').Last();
 							
-							if (el3.Contains(".h") && !AllLibFind.ContainsKey(n)) {
+							if (n.Contains(".h") && !AllLibFind.ContainsKey(n)) {
 								AllLibFind.Add(n, el3);
 
 							}
@@ -69,7 +72,7 @@ namespace ArduinoPad {
 							foreach (string el4 in Directory.GetFiles(el2 + "\\src")) {
 								string n = el4.Split('\\', '/').Last();
 								
-								if (el4.Contains(".h") && !AllLibFind.ContainsKey(n)) {
+								if (n.Contains(".h") && !AllLibFind.ContainsKey(n)) {
 									AllLibFind.Add(n, el4);
 								}
 							}
@@ -116,7 +119,7 @@ namespace ArduinoPad {
 			List<string> command = new List<string>();
 
 			#region Читает каждый файл библиотеки
-			foreach (string path in MainForm.SettingsJSON.LibPaths) {
+			foreach (string path in MainForm.SettingsJSON.LibPaths.Where(Directory.Exists)) {
 				foreach (string el in Directory.GetDirectories(path)) {
 					check = 0;
 
@@ -128,7 +131,7 @@ namespace ArduinoPad {
 								return null;
 							}
 
-							var data = File.ReadAllText(el + @"\keywords.txt", Encoding.UTF8).Split('\n');
+							var data = File.ReadAllText(el + @"\keywords.txt", Encoding.UTF8).Split('\r', '\n');
 							foreach (var item in data) {
 								if (item.IndexOf("#") == -1 && item != "") {
 									if (item.Split('\t').Count() >= 2) {
@@ -159,7 +162,7 @@ namespace ArduinoPad {
 										return null;
 									}
 									
-									var data = File.ReadAllText(el + @"\keywords.txt", Encoding.UTF8).Split('\n');
+									var data = File.ReadAllText(el + @"\keywords.txt", Encoding.UTF8).Split('\r', '\n');
 									foreach (var item in data) {
 										if (item.IndexOf("#") == -1 && item != "") {
 											if (item.Split('\t').Count() >= 2) {
@@ -231,7 +234,7 @@ namespace ArduinoPad {
 			foreach (var file in Directory.GetFiles(lib)) {
 				if (file.Split('\\', '/').Last() == "keywords.txt") {
 
-					var data = File.ReadAllText(file, Encoding.UTF8).Split('\n');
+					var data = File.ReadAllText(file, Encoding.UTF8).Split('\r', '\n');
 					foreach (var item in data) {
 						if (item.IndexOf("#") == -1 && item != "") {
 							if (item.Split('\t').Count() >= 2) {
@@ -255,7 +258,7 @@ namespace ArduinoPad {
 		public static List<string> LoadLibStyle(string folder = "") {
 			List<string> keywords = new List<string>();
 
-			foreach (var path in MainForm.SettingsJSON.LibPaths) {
+			foreach (var path in MainForm.SettingsJSON.LibPaths.Where(Directory.Exists)) {
 				foreach (var lib in Directory.GetDirectories(path)) {
 					if (folder == "") {
 						keywords.AddRange(GetKeyWords(lib));

@@ -109,6 +109,10 @@ namespace ArduinoPad
             {
                 ///Загужает ключевые слова пользовательских библиотек.
                 string[] lib = File.ReadAllLines(path_lib, Encoding.UTF8);
+                if (lib.Length == 0)
+                {
+                    continue;
+                }
                 List<string> lib_split = new List<string>();
                 string name = lib[0];
                 foreach (string i in lib)
@@ -119,7 +123,7 @@ namespace ArduinoPad
                         lib_split.Add(i);
                     }
                 }
-                KeyWord.CustomLib.Add(lib[0], lib_split);
+                KeyWord.CustomLib[lib[0]] = lib_split;
             }
         }
 
@@ -158,7 +162,7 @@ namespace ArduinoPad
                     foreach (string fil in Directory.GetFiles(dir))
                     {
                         string name = fil.Split('\\').Last();
-                        if (fil.Contains(".h") && !AllLibFind.ContainsKey(name))
+                        if (name.Contains(".h") && !AllLibFind.ContainsKey(name))
                         {
                             AllLibFind.Add(name, fil);
                         }
@@ -170,7 +174,7 @@ namespace ArduinoPad
                         foreach (string fil in Directory.GetFiles(dir + "\\src"))
                         {
                             string name = fil.Split('\\').Last();
-                            if (fil.Contains(".h") && !AllLibFind.ContainsKey(name))
+                            if (name.Contains(".h") && !AllLibFind.ContainsKey(name))
                             {
                                 AllLibFind.Add(name, fil);
                             }
@@ -218,7 +222,7 @@ namespace ArduinoPad
 
                 int find = 0;
                 List<string> commands = new List<string>();
-                foreach (string dir in LibPaths)
+                foreach (string dir in LibPaths.Where(Directory.Exists))
                 {
                     foreach (string lib in Directory.GetDirectories(dir))
                     {
@@ -232,7 +236,7 @@ namespace ArduinoPad
                                 {
                                     return null;
                                 }
-                                foreach (string i in File.ReadAllText(lib + "\\keywords.txt", Encoding.UTF8).Split('\n'))
+                                foreach (string i in File.ReadAllText(lib + "\\keywords.txt", Encoding.UTF8).Split('\r', '\n'))
                                 {
                                     if ((i.IndexOf("#") != -1 || i == "" || i.Split('\t').Count() < 2) || commands.Contains(i.Split('\t')[0])) { continue; }
 
@@ -262,7 +266,7 @@ namespace ArduinoPad
                                     {
                                         return null;
                                     }
-                                    foreach (string i in File.ReadAllText(lib + "\\keywords.txt", Encoding.UTF8).Split('\n'))
+                                    foreach (string i in File.ReadAllText(lib + "\\keywords.txt", Encoding.UTF8).Split('\r', '\n'))
                                     {
 
                                         if ((i.IndexOf("#") != -1 || i == "" || i.Split('\t').Count() < 2) || commands.Contains(i.Split('\t')[0])) { continue; }
@@ -333,7 +337,7 @@ namespace ArduinoPad
             {
                 if (fil.Split('\\').Last() == "keywords.txt")
                 {
-                    foreach (string i in File.ReadAllText(fil, Encoding.UTF8).Split('\n'))
+                    foreach (string i in File.ReadAllText(fil, Encoding.UTF8).Split('\r', '\n'))
                     {
                         if ((i.IndexOf("#") != -1 || i == "" || i.Split('\t').Count() < 2))
                         {
@@ -356,7 +360,7 @@ namespace ArduinoPad
         public static List<string> LoadLibStyle(string folder = "")
         {
             List<string> commands = new List<string>();
-            foreach (string dir in LibPaths)
+            foreach (string dir in LibPaths.Where(Directory.Exists))
             {
                 foreach (string lib in Directory.GetDirectories(dir))
                 {

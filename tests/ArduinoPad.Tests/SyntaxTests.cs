@@ -10,15 +10,20 @@ namespace ArduinoPad.Tests {
 				Directory.CreateDirectory("libs/Servo/src");
 				File.WriteAllText("libs/Servo/src/Servo.h", "");
 				File.WriteAllText("libs/Servo/keywords.txt", "# Servo\nServo\tKEYWORD1\nattach\tKEYWORD2\nSERVO_MAX\tLITERAL1\n");
-				box.WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
+				// A keywords.txt saved on Windows, and a library folder that does not exist before the one that holds the headers.
+				Directory.CreateDirectory("libs/Stepper");
+				File.WriteAllText("libs/Stepper/Stepper.h", "");
+				File.WriteAllText("libs/Stepper/keywords.txt", "Stepper\tKEYWORD1\r\nstep\tKEYWORD2\r\n");
+				box.WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/nolibs\",\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
 
 				MainForm form = box.Start();
-				form.Editor.Text = "#include <Servo.h>\nServo s;\nvoid setup() { s.attach(SERVO_MAX); }\n";
+				form.Editor.Text = "#include <Servo.h>\n#include <Stepper.h>\nServo s;\nvoid setup() { s.attach(SERVO_MAX); step(); }\n";
 				box.WaitForColours();
 
 				Assert.Equal(Color.DarkOrange, box.ColorOf("Servo s"));
 				Assert.Equal(Color.Orange, box.ColorOf("attach"));
 				Assert.Equal(Color.DodgerBlue, box.ColorOf("SERVO_MAX"));
+				Assert.Equal(Color.Orange, box.ColorOf("step"));
 			}
 		}
 
