@@ -35,8 +35,8 @@ namespace ArduinoPad
         /// </summary>
         private int count_now = 0;
         /// <summary>
-        /// When true, the release also copies every folder in LibPaths into its libraries
-        /// subfolder.
+        /// When true, the release also copies every existing folder in LibPaths into its
+        /// libraries subfolder.
         /// </summary>
         public bool LibCopy;
         /// <summary>
@@ -133,9 +133,11 @@ namespace ArduinoPad
                     catch
                     {
                         // If Invoke fails, for example because the form's window no longer exists,
-                        // the release's libraries folder is deleted recursively and this level of
-                        // the recursion stops. Callers further up keep going.
-                        Directory.Delete(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
+                        // the release's libraries folder, once the library phase has made it, is
+                        // deleted recursively and this level of the recursion stops. Callers further
+                        // up keep going.
+                        if (Directory.Exists(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges)))
+                            Directory.Delete(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
                         return;
                     }
                     CopyDirectory(dir, path_to, main_dir);
@@ -155,7 +157,8 @@ namespace ArduinoPad
                 {
                     // Same cleanup as for folders, but break only leaves the file loop, which is
                     // already the method's last step.
-                    Directory.Delete(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
+                    if (Directory.Exists(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges)))
+                        Directory.Delete(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
                     break;
                 }
             }
@@ -343,8 +346,8 @@ namespace ArduinoPad
             // The project root serves as main_dir, so the copy keeps the project's layout.
             CopyDirectory(MainForm.SettingsJSON.LastProject, string.Format("{0}\\Release\\{1}.{2}", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), MainForm.SettingsJSON.LastProject);
             stWatch.Stop();
-            time_to_copy_project += stWatch.ElapsedMilliseconds;
-            stWatch.Start();
+            time_to_copy_project = stWatch.ElapsedMilliseconds;
+            stWatch.Restart();
             if (LibCopy)
             {
                 if (!Directory.Exists(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges)))
@@ -353,12 +356,12 @@ namespace ArduinoPad
                 // all_count keeps growing.
                 count = 0;
                 count_now = 0;
-                foreach(var path in MainForm.SettingsJSON.LibPaths) {
+                foreach(var path in MainForm.SettingsJSON.LibPaths.Where(Directory.Exists)) {
                     CheckCountFiles(path);
                 }
                 path_now = string.Format("===============================\nКопирование библиотек\nКоличество папок и файлов: {0}\n===============================", count);
                 Invoke(new EventHandler(ShowDate));
-                foreach (var path in MainForm.SettingsJSON.LibPaths)
+                foreach (var path in MainForm.SettingsJSON.LibPaths.Where(Directory.Exists))
                 {
                     // Each library path serves as its own main_dir, so its contents land directly
                     // under libraries rather than under its parent path.

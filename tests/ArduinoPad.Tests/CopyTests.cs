@@ -33,7 +33,7 @@ namespace ArduinoPad.Tests {
 			using (var box = new Sandbox()) {
 				Directory.CreateDirectory("libs/Servo");
 				File.WriteAllText("libs/Servo/keywords.txt", "");
-				box.WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
+				box.WriteSettings("{\"LibPaths\":[\"" + box.Folder + "/nolibs\",\"" + box.Folder + "/libs\"],\"CheckUpdate\":false}");
 				MainForm main = box.Start();
 				string project = MainForm.ProjectJSON.Path.Replace('\\', '/');
 				Directory.CreateDirectory(project + "/main/data");
