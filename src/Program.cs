@@ -22,10 +22,12 @@ namespace ArduinoPad {
 
 				try {
 					Application.Run(CreateMainForm());
-				} catch {
+				} catch (Exception ex) {
 					if (CheckFiles()) {
 						MessageBox.Show("Файлы были повреждены, необходимо установить заново!", "Ошибка 0x02");
 						Process.Start("Update.exe", "ArduinoPad.exe");
+					} else {
+						Application_ThreadException(null, new System.Threading.ThreadExceptionEventArgs(ex));
 					}
 				}
 			} else {
@@ -58,7 +60,7 @@ namespace ArduinoPad {
 			CountError++;
 
 			Directory.CreateDirectory("Errors");
-			File.WriteAllText("Errors\\" + DateTime.Now.ToString().Split(' ')[0] + "-" + DateTime.Now.ToString().Split(' ')[1].Replace(":", ".") + ".txt",
+			File.WriteAllText("Errors\\" + DateTime.Now.ToString("dd.MM.yyyy-H.mm.ss") + ".txt",
 				$"{e.Exception.Message}\n\n{e.Exception.StackTrace}\n\n{e.Exception.TargetSite}\n\n{e.Exception}");
 
 			MessageBox.Show($"{e.Exception.Message}\n\n{e.Exception.StackTrace}\n\n{e.Exception.TargetSite}\n\n{e.Exception}", "ошибка");

@@ -1,5 +1,10 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ArduinoPad.Tests {
@@ -67,6 +72,27 @@ namespace ArduinoPad.Tests {
 
 				Assert.False(File.Exists(box.Folder + "/Settings/Settings.json"));
 				Assert.Equal(text, File.ReadAllText(file));
+			}
+		}
+
+		[Fact]
+		public void AnErrorIsLoggedWhateverTheDateFormat() {
+			using (var box = new Sandbox()) {
+				CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+				// Closes the error's message box once it is shown.
+				var timer = new System.Windows.Forms.Timer() { Interval = 100 };
+				timer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.Text == "ошибка").ToList().ForEach(form => form.Close());
+				timer.Start();
+				try {
+					typeof(Program).GetMethod("Application_ThreadException", BindingFlags.NonPublic | BindingFlags.Static)
+						.Invoke(null, new object[] { null, new ThreadExceptionEventArgs(new Exception("broken")) });
+				} finally {
+					timer.Dispose();
+					Thread.CurrentThread.CurrentCulture = culture;
+				}
+
+				Assert.Contains("broken", File.ReadAllText(Directory.GetFiles(box.Folder + "/Errors").Single()));
 			}
 		}
 
