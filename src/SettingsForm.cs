@@ -110,7 +110,7 @@ namespace ArduinoPad
                 k = 0;
                 foreach (var z in MainForm.ProjectJSON.LoadFiles) { if (i == z) { k++; } }
 
-                if (k > 1) { duplicates.Add(i); }
+                if (k > 1 && duplicates.Count(d => d == i) < k - 1) { duplicates.Add(i); }
             }
 
             foreach (var i in MainForm.ProjectJSON.ListHide)
@@ -118,12 +118,12 @@ namespace ArduinoPad
                 k = 0;
                 foreach (var z in MainForm.ProjectJSON.ListHide) { if (i == z) { k++; } }
 
-                if (k > 1) { duplicatesHide.Add(i); }
+                if (k > 1 && duplicatesHide.Count(d => d == i) < k - 1) { duplicatesHide.Add(i); }
             }
 
             foreach (var i in duplicates) { MainForm.ProjectJSON.LoadFiles.Remove(i); }
 
-            foreach (var i in duplicates) { MainForm.ProjectJSON.ListHide.Remove(i); }
+            foreach (var i in duplicatesHide) { MainForm.ProjectJSON.ListHide.Remove(i); }
 
             var tmp = "";
             foreach (var i in MainForm.ProjectJSON.ListHide)
@@ -378,10 +378,10 @@ namespace ArduinoPad
         {
             if (CheckUpdate == false)
             {
+                CheckUpdate = true;
                 var t = new Thread(
                     () =>
                     {
-                        CheckUpdate = true;
                         MainForm.CheckCorrectFiles(true, true);
                     });
                 t.Start();
