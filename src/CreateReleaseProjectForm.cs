@@ -136,8 +136,9 @@ namespace ArduinoPad
                         // the release's libraries folder, once the library phase has made it, is
                         // deleted recursively and this level of the recursion stops. Callers further
                         // up keep going.
-                        if (Directory.Exists(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges)))
-                            Directory.Delete(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
+                        var libraries = string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
+                        if (Directory.Exists(libraries))
+                            Directory.Delete(libraries, true);
                         return;
                     }
                     CopyDirectory(dir, path_to, main_dir);
@@ -157,8 +158,9 @@ namespace ArduinoPad
                 {
                     // Same cleanup as for folders, but break only leaves the file loop, which is
                     // already the method's last step.
-                    if (Directory.Exists(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges)))
-                        Directory.Delete(string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
+                    var libraries = string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
+                    if (Directory.Exists(libraries))
+                        Directory.Delete(libraries, true);
                     break;
                 }
             }
