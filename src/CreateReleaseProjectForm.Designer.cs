@@ -115,7 +115,7 @@ namespace ArduinoPad
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Создание финальной версии проекта";
-            this.Load += new System.EventHandler(this.CopyBarProject_Load);
+            this.Load += new System.EventHandler(this.CreateReleaseProjectForm_Load);
             this.Shown += new System.EventHandler(this.CreateReleaseProjectForm_Shown);
             this.ResumeLayout(false);
         }

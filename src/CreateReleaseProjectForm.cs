@@ -3,7 +3,7 @@
  * Release directory, optionally with every configured library folder, or copies the sketch and
  * temp files into a matching Backup folder together with a serialized note. Shown hands the chosen
  * job to a BackgroundWorker. The copy methods run on that thread, update the shared counters and
- * path_now, and then marshal ShowDate onto the UI thread with Invoke to redraw the bar, the
+ * path_now, and then marshal ShowProgress onto the UI thread with Invoke to redraw the bar, the
  * counter and the log. Counting always runs before copying, because the bar's scale comes from the
  * count. The OK button becomes usable only when a job reaches its end.
  */
@@ -40,7 +40,7 @@ namespace ArduinoPad
         /// </summary>
         public bool LibCopy;
         /// <summary>
-        /// Relative path or multi-line banner that ShowDate displays next. The worker writes it
+        /// Relative path or multi-line banner that ShowProgress displays next. The worker writes it
         /// just before each Invoke.
         /// </summary>
         private string path_now = "";
@@ -52,7 +52,7 @@ namespace ArduinoPad
         private long time_to_copy_project = 0;
         private long time_to_copy_lib = 0;
         /// <summary>
-        /// count divided by ten. ShowDate uses it to scale the bar.
+        /// count divided by ten. ShowProgress uses it to scale the bar.
         /// </summary>
         private float gradation;
         /// <summary>
@@ -72,7 +72,7 @@ namespace ArduinoPad
         /// The form starts compact with an empty bar. The log box stays hidden until the details
         /// button is pressed.
         /// </summary>
-        private void CopyBarProject_Load(object sender, EventArgs e)
+        private void CreateReleaseProjectForm_Load(object sender, EventArgs e)
         {
             panel1.Width = 0;
             Height = 153;
@@ -103,7 +103,7 @@ namespace ArduinoPad
                 ++count;
                 ++all_count;
             }
-            // For example, 40 items give 4.0, and ShowDate then draws 28.9 * count_now / 4.0
+            // For example, 40 items give 4.0, and ShowProgress then draws 28.9 * count_now / 4.0
             // pixels. That reaches 289, the full panel width, when all 40 items are copied.
             gradation = (float)(count / 10d);
         }
@@ -128,7 +128,7 @@ namespace ArduinoPad
                         // Progress is shown for folders only when InfoDirectory is on, and for
                         // files only when InfoFile is on. The counters advance either way.
                         if (MainForm.SettingsJSON.InfoDirectory)
-                            Invoke(new EventHandler(ShowDate));
+                            Invoke(new EventHandler(ShowProgress));
                     }
                     catch
                     {
@@ -152,7 +152,7 @@ namespace ArduinoPad
                 try
                 {
                     if (MainForm.SettingsJSON.InfoFile)
-                        Invoke(new EventHandler(ShowDate));
+                        Invoke(new EventHandler(ShowProgress));
                 }
                 catch
                 {
@@ -172,7 +172,7 @@ namespace ArduinoPad
         /// <summary>
         /// Enables OK, which the designer creates disabled. It is called once a job finishes.
         /// </summary>
-        private void DeleteForm(object sender, EventArgs e)
+        private void EnableOk(object sender, EventArgs e)
         {
             button1.Enabled = true;
         }
@@ -180,7 +180,7 @@ namespace ArduinoPad
         /// Runs on the UI thread through Invoke and reads the fields the worker set just before the
         /// call.
         /// </summary>
-        private void ShowDate(object sender, EventArgs e)
+        private void ShowProgress(object sender, EventArgs e)
         {
             // This equals 289 * count_now / count, so the bar grows in proportion to the share of
             // items copied.
@@ -213,11 +213,11 @@ namespace ArduinoPad
         public void CreateBackup()
         {
             // The note takes the text that message holds when the backup starts.
-            Message Infomessage = new Message();
-            Infomessage.InfoMessage = message;
+            Message info_message = new Message();
+            info_message.InfoMessage = message;
             count = 0;
             count_now = 0;
-            var bpath = string.Format("{0}\\Backup\\{1}.{2}", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
+            var backup_path = string.Format("{0}\\Backup\\{1}.{2}", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
             foreach(var file in Directory.GetFiles(MainForm.ProjectJSON.FolderInoFiles))
             {
                 ++count;
@@ -228,40 +228,40 @@ namespace ArduinoPad
             }
             gradation = (float)(count / 10d);
             path_now = string.Format("===============================\nСоздание резервной копии.\nКоличество файлов: {0}\n===============================", count);
-            Invoke(new EventHandler(ShowDate));
+            Invoke(new EventHandler(ShowProgress));
             // The Backup root is created on first use.
             if (!Directory.Exists(MainForm.SettingsJSON.LastProject + "\\Backup"))
                   Directory.CreateDirectory(MainForm.SettingsJSON.LastProject + "\\Backup");
             // If a backup already exists for this version, Yes deletes it and recreates it empty.
             // No closes the form and copies nothing.
-            if (!Directory.Exists(bpath)){
-                Directory.CreateDirectory(bpath);
+            if (!Directory.Exists(backup_path)){
+                Directory.CreateDirectory(backup_path);
             }
             else if (MessageBox.Show("Резервная копия уже создана.\nПересоздать?", "Резервное копирование", MessageBoxButtons.YesNo) == DialogResult.Yes) { 
-                Directory.Delete(bpath, true);
-                Directory.CreateDirectory(bpath);
+                Directory.Delete(backup_path, true);
+                Directory.CreateDirectory(backup_path);
             }
             else {
                 Invoke(new EventHandler(ExitForm));
                 return;
             }
-            // Temp files go into bpath\temp. Sketch files go into a subfolder named after the last
-            // segment of FolderInoFiles, so C:\P\sketch gives bpath\sketch.
-            if (!Directory.Exists(bpath + "\\temp"))
-                Directory.CreateDirectory(bpath + "\\temp");
-            if (!Directory.Exists(bpath + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last()))
-                Directory.CreateDirectory(bpath + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last());
+            // Temp files go into backup_path\temp. Sketch files go into a subfolder named after the last
+            // segment of FolderInoFiles, so C:\P\sketch gives backup_path\sketch.
+            if (!Directory.Exists(backup_path + "\\temp"))
+                Directory.CreateDirectory(backup_path + "\\temp");
+            if (!Directory.Exists(backup_path + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last()))
+                Directory.CreateDirectory(backup_path + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last());
             Stopwatch stWatch = new Stopwatch();
             stWatch.Start();
             foreach (var file in Directory.GetFiles(MainForm.SettingsJSON.LastProject + "\\temp"))
             {
                 // Each temp file is copied under its bare file name.
-                File.Copy(file, bpath + "\\temp\\" + file.Split('\\', '/').Last());
+                File.Copy(file, backup_path + "\\temp\\" + file.Split('\\', '/').Last());
                 ++count_now;
                 path_now = file.Replace(MainForm.SettingsJSON.LastProject, "");
                 try
                 {
-                    Invoke(new EventHandler(ShowDate));
+                    Invoke(new EventHandler(ShowProgress));
                 }
                 catch
                 {
@@ -273,12 +273,12 @@ namespace ArduinoPad
             }
             foreach (var file in Directory.GetFiles(MainForm.ProjectJSON.FolderInoFiles))
             {
-                File.Copy(file, bpath + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last() + "\\" + file.Replace(MainForm.ProjectJSON.FolderInoFiles, ""));
+                File.Copy(file, backup_path + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last() + "\\" + file.Replace(MainForm.ProjectJSON.FolderInoFiles, ""));
                 ++count_now;
                 path_now = file.Replace(MainForm.SettingsJSON.LastProject, "");
                 try
                 {
-                    Invoke(new EventHandler(ShowDate));
+                    Invoke(new EventHandler(ShowProgress));
                 }
                 catch
                 {
@@ -288,14 +288,14 @@ namespace ArduinoPad
             }
             // The note is written into the temp copy last, only after every file copy has
             // succeeded.
-            MainForm.WriteToBinaryFile(bpath + "\\temp\\Message.bin", Infomessage, false);
+            MainForm.WriteToBinaryFile(backup_path + "\\temp\\Message.bin", info_message, false);
             stWatch.Stop();
             // Elapsed time in seconds, rounded to two places. For example, 1234 ms gives 1.23.
             path_now = string.Format("=====копирование завершено=====\nСоздание резервной копии: {0} сек.\n===============================", Math.Round((float)stWatch.ElapsedMilliseconds / 1000, 2));
             // If the form is already gone, the empty catch lets the job end quietly.
             try{
-                Invoke(new EventHandler(ShowDate));
-                Invoke(new EventHandler(DeleteForm));
+                Invoke(new EventHandler(ShowProgress));
+                Invoke(new EventHandler(EnableOk));
             }
             catch{}
         }
@@ -314,9 +314,9 @@ namespace ArduinoPad
             // left.
             CheckCountFiles(MainForm.SettingsJSON.LastProject);
             path_now = string.Format("===============================\nКопирование проекта.\nКоличество папок и файлов: {0}\n===============================", count);
-            Invoke(new EventHandler(ShowDate));
+            Invoke(new EventHandler(ShowProgress));
             // Set when the user agrees to rebuild a release that already exists.
-            bool d = false;
+            bool rebuild = false;
             if (!Directory.Exists(MainForm.SettingsJSON.LastProject + "\\Release"))
                 Directory.CreateDirectory(MainForm.SettingsJSON.LastProject + "\\Release");
             if (!Directory.Exists(string.Format("{0}\\Release\\{1}.{2}", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges)))
@@ -328,7 +328,7 @@ namespace ArduinoPad
                 stWatch.Stop();
                 time_to_copy_project = stWatch.ElapsedMilliseconds;
                 if (MessageBox.Show("Такой проект уже собран.\nПересобрать его?", "Финальная сборка", MessageBoxButtons.YesNo) == DialogResult.Yes){
-                    d = true;
+                    rebuild = true;
                 }
                 else {
                     // Declining closes the form and leaves the existing release untouched.
@@ -340,7 +340,7 @@ namespace ArduinoPad
             }
             // Deleting and recreating the release gives an empty target, so File.Copy meets no
             // existing files.
-            if (d)
+            if (rebuild)
             {
                 Directory.Delete(string.Format("{0}\\Release\\{1}.{2}", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges), true);
                 Directory.CreateDirectory(string.Format("{0}\\Release\\{1}.{2}", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges));
@@ -362,7 +362,7 @@ namespace ArduinoPad
                     CheckCountFiles(path);
                 }
                 path_now = string.Format("===============================\nКопирование библиотек\nКоличество папок и файлов: {0}\n===============================", count);
-                Invoke(new EventHandler(ShowDate));
+                Invoke(new EventHandler(ShowProgress));
                 foreach (var path in MainForm.SettingsJSON.LibPaths.Where(Directory.Exists))
                 {
                     // Each library path serves as its own main_dir, so its contents land directly
@@ -376,8 +376,8 @@ namespace ArduinoPad
             // of copies.
             path_now = string.Format("=====копирование завершено=====\nКопирование проекта: {0} сек.\nКопирование библиотек: {1} сек.\nВсего потрачено времени: {2} сек.\nВсего копирований: {3}\n===============================", Math.Round((float)time_to_copy_project/1000, 2), Math.Round((float)time_to_copy_lib/1000, 2), Math.Round((float)(time_to_copy_project+time_to_copy_lib)/1000, 2), all_count);
             try{
-                Invoke(new EventHandler(ShowDate));
-                Invoke(new EventHandler(DeleteForm));
+                Invoke(new EventHandler(ShowProgress));
+                Invoke(new EventHandler(EnableOk));
             }
             catch{}
         }
