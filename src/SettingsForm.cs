@@ -102,64 +102,61 @@ namespace ArduinoPad
             ListPath.Clear();
             RemoveListFiles.Items.Clear();
             ListFilesProject.Items.Clear();
-            var k = 0;
             var duplicates = new List<string>();
             var duplicatesHide = new List<string>();
             foreach (var i in MainForm.ProjectJSON.LoadFiles)
             {
-                k = 0;
-                foreach (var z in MainForm.ProjectJSON.LoadFiles) { if (i == z) { k++; } }
+                var count = 0;
+                foreach (var other in MainForm.ProjectJSON.LoadFiles) { if (i == other) { count++; } }
 
-                if (k > 1 && duplicates.Count(d => d == i) < k - 1) { duplicates.Add(i); }
+                if (count > 1 && duplicates.Count(d => d == i) < count - 1) { duplicates.Add(i); }
             }
 
             foreach (var i in MainForm.ProjectJSON.ListHide)
             {
-                k = 0;
-                foreach (var z in MainForm.ProjectJSON.ListHide) { if (i == z) { k++; } }
+                var count = 0;
+                foreach (var other in MainForm.ProjectJSON.ListHide) { if (i == other) { count++; } }
 
-                if (k > 1 && duplicatesHide.Count(d => d == i) < k - 1) { duplicatesHide.Add(i); }
+                if (count > 1 && duplicatesHide.Count(d => d == i) < count - 1) { duplicatesHide.Add(i); }
             }
 
             foreach (var i in duplicates) { MainForm.ProjectJSON.LoadFiles.Remove(i); }
 
             foreach (var i in duplicatesHide) { MainForm.ProjectJSON.ListHide.Remove(i); }
 
-            var tmp = "";
             foreach (var i in MainForm.ProjectJSON.ListHide)
             {
                 if (!ListPath.ContainsKey(i.Split('\\', '/').Last()))
                 {
-                    RemoveListFiles.Items.Add(i.Split('\\', '/').Last().ToString());
-                    ListPath.Add(i.Split('\\', '/').Last().ToString(), i);
+                    RemoveListFiles.Items.Add(i.Split('\\', '/').Last());
+                    ListPath.Add(i.Split('\\', '/').Last(), i);
                 }
             }
 
             if (MainForm.ProjectJSON.FolderInoFiles != "")
             {
-                var gett = Directory.GetFiles(MainForm.ProjectJSON.FolderInoFiles);
-                foreach (var i in gett)
+                foreach (var i in Directory.GetFiles(MainForm.ProjectJSON.FolderInoFiles))
                 {
-                    tmp = i.Split('\\', '/').Last().ToString();
-                    if (!ListPath.ContainsKey(tmp)) { ListPath.Add(tmp, i); }
+                    var name = i.Split('\\', '/').Last();
+                    if (!ListPath.ContainsKey(name)) { ListPath.Add(name, i); }
 
                     if ((MainForm.SettingsJSON.FilterFiles.Contains(i.Split('.').Last())) &&
                         (!MainForm.ProjectJSON.ListHide.Contains(i)))
                     {
-                        ListFilesProject.Items.Add(tmp);
+                        ListFilesProject.Items.Add(name);
                     }
                 }
 
                 foreach (var i in LibrariesAndParameters.NeedLoadFile)
                     if (i != "")
                     {
-                        tmp = i.Split('\\', '/').Last().ToString();
-                        if (!ListPath.ContainsKey(tmp)) { ListPath.Add(tmp, i); }
+                        var name = i.Split('\\', '/').Last();
+                        if (!ListPath.ContainsKey(name)) { ListPath.Add(name, i); }
 
                         if ((LibrariesAndParameters.FilterFiles.Contains(i.Split('.').Last())) &&
                             (!MainForm.ProjectJSON.ListHide.Contains(i)))
                         {
-                            ListFilesProject.Items.Add(tmp);
+                            ListFilesProject.Items.Add(name);
                         }
                     }
             }
@@ -180,7 +177,7 @@ namespace ArduinoPad
                 if ((!MainForm.SettingsJSON.DefaultLib.Contains(i)) &&
                     (!DefaulLibIsNotInclude.Items.Contains(i)))
                 {
-                    { DefaulLibIsNotInclude.Items.Add(i); }
+                    DefaulLibIsNotInclude.Items.Add(i);
                 }
         }
 
@@ -269,7 +266,7 @@ namespace ArduinoPad
             LibrariesAndParameters.ChangeSettingsCheck["WriteInfoProject"] = "1";
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void CheckAutoSave_CheckedChanged(object sender, EventArgs e)
         {
             label2.Enabled = CheckAutoSave.Checked;
             TimeDeltaAutoSave.Enabled = CheckAutoSave.Checked;
@@ -340,13 +337,13 @@ namespace ArduinoPad
             MainForm.SettingsJSON.ColorSyntacticInterval = int.Parse(comboBox1.Text);
         }
 
-        private void checkBox1_CheckedChanged_1(object sender, EventArgs e)
+        private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
             MainForm.SettingsJSON.ColorSyntacticAutoChangeInterval = checkBox1.Checked;
             comboBox1.Enabled = !checkBox1.Checked;
         }
 
-        private void checkBox2_CheckedChanged(object sender, EventArgs e) { MainForm.SettingsJSON.InfoFile = InfoFile.Checked; }
+        private void InfoFile_CheckedChanged(object sender, EventArgs e) { MainForm.SettingsJSON.InfoFile = InfoFile.Checked; }
 
         private void InfoDirectory_CheckedChanged(object sender, EventArgs e) { MainForm.SettingsJSON.InfoDirectory = InfoDirectory.Checked; }
 
@@ -369,22 +366,21 @@ namespace ArduinoPad
             ProjectFolderName = NameFolderProject.Text;
         }
 
-        private void checkBox2_CheckedChanged_1(object sender, EventArgs e)
+        private void checkBox2_CheckedChanged(object sender, EventArgs e)
         {
             MainForm.SettingsJSON.CheckUpdate = checkBox2.Checked;
         }
 
         private void button7_Click(object sender, EventArgs e)
         {
-            if (CheckUpdate == false)
+            if (!CheckUpdate)
             {
                 CheckUpdate = true;
-                var t = new Thread(
+                new Thread(
                     () =>
                     {
                         MainForm.CheckCorrectFiles(true, true);
-                    });
-                t.Start();
+                    }).Start();
             }
         }
         #endregion
@@ -620,7 +616,7 @@ namespace ArduinoPad
             checkBox2.TabIndex = 4;
             checkBox2.Text = "Авто проверка обновлений";
             checkBox2.UseVisualStyleBackColor = true;
-            checkBox2.CheckedChanged += checkBox2_CheckedChanged_1;
+            checkBox2.CheckedChanged += checkBox2_CheckedChanged;
             // groupBox6
             groupBox6.Controls.Add(FullScreen);
             groupBox6.Controls.Add(label4);
@@ -675,7 +671,7 @@ namespace ArduinoPad
             CheckAutoSave.TabIndex = 3;
             CheckAutoSave.Text = "Авто сохранение";
             CheckAutoSave.UseVisualStyleBackColor = true;
-            CheckAutoSave.CheckedChanged += checkBox1_CheckedChanged;
+            CheckAutoSave.CheckedChanged += CheckAutoSave_CheckedChanged;
             // label2
             label2.AutoSize = true;
             label2.Enabled = false;
@@ -901,7 +897,7 @@ namespace ArduinoPad
             InfoFile.TabIndex = 0;
             InfoFile.Text = "Показывать файлы";
             InfoFile.UseVisualStyleBackColor = true;
-            InfoFile.CheckedChanged += checkBox2_CheckedChanged;
+            InfoFile.CheckedChanged += InfoFile_CheckedChanged;
             // ColorSyntacticPage
             ColorSyntacticPage.Controls.Add(groupBox8);
             ColorSyntacticPage.Location = new System.Drawing.Point(4, 25);
@@ -934,7 +930,7 @@ namespace ArduinoPad
             checkBox1.TabIndex = 2;
             checkBox1.Text = "Автоматическое значение\r\n";
             checkBox1.UseVisualStyleBackColor = true;
-            checkBox1.CheckedChanged += checkBox1_CheckedChanged_1;
+            checkBox1.CheckedChanged += checkBox1_CheckedChanged;
             // comboBox1
             comboBox1.DropDownStyle = ComboBoxStyle.DropDownList;
             comboBox1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);
