@@ -56,24 +56,24 @@ namespace ArduinoPad {
 		public static void FindAllLib() {
 			AllLibFind.Clear();
 
-			foreach (string el in MainForm.SettingsJSON.LibPaths) {
-				if (Directory.Exists(el)) {
-					foreach (string el2 in Directory.GetDirectories(el)) {
-						foreach (string el3 in Directory.GetFiles(el2)) {
-							string n = el3.Split('\\', '/').Last();
+			foreach (string path in MainForm.SettingsJSON.LibPaths) {
+				if (Directory.Exists(path)) {
+					foreach (string dir in Directory.GetDirectories(path)) {
+						foreach (string file in Directory.GetFiles(dir)) {
+							string name = file.Split('\\', '/').Last();
 							
-							if (n.Contains(".h") && !AllLibFind.ContainsKey(n)) {
-								AllLibFind.Add(n, el3);
+							if (name.Contains(".h") && !AllLibFind.ContainsKey(name)) {
+								AllLibFind.Add(name, file);
 
 							}
 						}
 
-						if (Directory.Exists(el2 + "\\src")) {
-							foreach (string el4 in Directory.GetFiles(el2 + "\\src")) {
-								string n = el4.Split('\\', '/').Last();
+						if (Directory.Exists(dir + "\\src")) {
+							foreach (string file in Directory.GetFiles(dir + "\\src")) {
+								string name = file.Split('\\', '/').Last();
 								
-								if (n.Contains(".h") && !AllLibFind.ContainsKey(n)) {
-									AllLibFind.Add(n, el4);
+								if (name.Contains(".h") && !AllLibFind.ContainsKey(name)) {
+									AllLibFind.Add(name, file);
 								}
 							}
 						}
@@ -94,8 +94,8 @@ namespace ArduinoPad {
 				var split = el.Split('\t');
 				if (el != "" && split.Count() >= 2) {
 					if (!command_custom.Contains(split[0])) {
-						command_custom.Add(split[0]?.Trim('\\') ?? "");
-						SortOnColor(split[0]?.Trim('\\'), split[1]);
+						command_custom.Add(split[0].Trim('\\'));
+						SortOnColor(split[0].Trim('\\'), split[1]);
 					}
 				}
 			}
@@ -120,18 +120,18 @@ namespace ArduinoPad {
 
 			#region Читает каждый файл библиотеки
 			foreach (string path in MainForm.SettingsJSON.LibPaths.Where(Directory.Exists)) {
-				foreach (string el in Directory.GetDirectories(path)) {
+				foreach (string dir in Directory.GetDirectories(path)) {
 					check = 0;
 
-					foreach (string el2 in Directory.GetFiles(el)) {
-						if (el2.Split('\\', '/').Last() == lib_name) {
+					foreach (string file in Directory.GetFiles(dir)) {
+						if (file.Split('\\', '/').Last() == lib_name) {
 							check = 1;
 
-							if (!File.Exists(el + @"\keywords.txt")) {
+							if (!File.Exists(dir + @"\keywords.txt")) {
 								return null;
 							}
 
-							var data = File.ReadAllText(el + @"\keywords.txt", Encoding.UTF8).Split('\r', '\n');
+							var data = File.ReadAllText(dir + @"\keywords.txt", Encoding.UTF8).Split('\r', '\n');
 							foreach (var item in data) {
 								if (item.IndexOf("#") == -1 && item != "") {
 									if (item.Split('\t').Count() >= 2) {
@@ -155,14 +155,14 @@ namespace ArduinoPad {
 					}
 
 					if (check == 0) {
-						if (Directory.Exists(el + "\\src")) {
-							foreach (var el2 in Directory.GetFiles(el + "\\src")) {
-								if (el2.Split('\\', '/').Last() == lib_name) {
-									if (!File.Exists(el + @"\keywords.txt")) {
+						if (Directory.Exists(dir + "\\src")) {
+							foreach (var file in Directory.GetFiles(dir + "\\src")) {
+								if (file.Split('\\', '/').Last() == lib_name) {
+									if (!File.Exists(dir + @"\keywords.txt")) {
 										return null;
 									}
 									
-									var data = File.ReadAllText(el + @"\keywords.txt", Encoding.UTF8).Split('\r', '\n');
+									var data = File.ReadAllText(dir + @"\keywords.txt", Encoding.UTF8).Split('\r', '\n');
 									foreach (var item in data) {
 										if (item.IndexOf("#") == -1 && item != "") {
 											if (item.Split('\t').Count() >= 2) {
@@ -173,7 +173,7 @@ namespace ArduinoPad {
 													} else {
 														IncludeLib[lib_name].Add(item.Split('\t')[0]);
 													}
-													command.Add(item.Split('\t')[0] ?? "");
+													command.Add(item.Split('\t')[0]);
 
 													SortOnColor(item.Split('\t')[0], item.Split('\t')[1]);
 												}
@@ -285,23 +285,21 @@ namespace ArduinoPad {
 					var split = item.Split('\t');
 					if (item != "" && split.Count() >= 2) {
 						if (!keywords.Contains(split[0])) {
-							keywords.Add(split[0]?.Trim('\\') ?? "");
-							SortOnColor(split[0]?.Trim('\\'), split[1]);
+							keywords.Add(split[0].Trim('\\'));
+							SortOnColor(split[0].Trim('\\'), split[1]);
 						}
 					}
 				}
 			} else {
 				foreach (var el in MainForm.SettingsJSON.DefaultLib) {
 					if (IncludeLib.ContainsKey(el) || LibNeeded.Contains(el) || el.Contains(".custom")) {
-						bool IS_HARDCODE_LIB = KeyWord.Libraries.ContainsKey(el);
-						
-						if (IS_HARDCODE_LIB) {
+						if (KeyWord.Libraries.ContainsKey(el)) {
 							foreach (var item in KeyWord.Libraries[el].Split(';')) {
 								var split = item.Split('\t');
 								if (item != "" && split.Count() >= 2) {
 									if (!keywords.Contains(split[0])) {
-										keywords.Add(split[0]?.Trim('\\') ?? "");
-										SortOnColor(split[0]?.Trim('\\'), split[1]);
+										keywords.Add(split[0].Trim('\\'));
+										SortOnColor(split[0].Trim('\\'), split[1]);
 									}
 								}
 							}
@@ -310,8 +308,8 @@ namespace ArduinoPad {
 								var split = item.Split('\t');
 								if (item != "" && split.Count() >= 2) {
 									if (!keywords.Contains(split[0])) {
-										keywords.Add(split[0]?.Trim('\\') ?? "");
-										SortOnColor(split[0]?.Trim('\\'), split[1]);
+										keywords.Add(split[0].Trim('\\'));
+										SortOnColor(split[0].Trim('\\'), split[1]);
 									}
 								}
 							}
