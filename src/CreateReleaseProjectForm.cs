@@ -245,8 +245,8 @@ namespace ArduinoPad
                 Invoke(new EventHandler(ExitForm));
                 return;
             }
-            // Temp files go into backup_path\temp. Sketch files go into a subfolder named after the last
-            // segment of FolderInoFiles, so C:\P\sketch gives backup_path\sketch.
+            // Temp files go into backup_path\temp. Sketch files go into a subfolder named after the
+            // last segment of FolderInoFiles, so C:\P\sketch gives backup_path\sketch.
             if (!Directory.Exists(backup_path + "\\temp"))
                 Directory.CreateDirectory(backup_path + "\\temp");
             if (!Directory.Exists(backup_path + "\\" + MainForm.ProjectJSON.FolderInoFiles.Split('\\').Last()))
