@@ -136,9 +136,7 @@ namespace ArduinoPad
                         // the release's libraries folder, once the library phase has made it, is
                         // deleted recursively and this level of the recursion stops. Callers further
                         // up keep going.
-                        var libraries = string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
-                        if (Directory.Exists(libraries))
-                            Directory.Delete(libraries, true);
+                        DeleteReleaseLibraries();
                         return;
                     }
                     CopyDirectory(dir, path_to, main_dir);
@@ -158,12 +156,19 @@ namespace ArduinoPad
                 {
                     // Same cleanup as for folders, but break only leaves the file loop, which is
                     // already the method's last step.
-                    var libraries = string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
-                    if (Directory.Exists(libraries))
-                        Directory.Delete(libraries, true);
+                    DeleteReleaseLibraries();
                     break;
                 }
             }
+        }
+        /// <summary>
+        /// Deletes the release's libraries folder recursively, if the library phase has made it.
+        /// </summary>
+        private void DeleteReleaseLibraries()
+        {
+            var libraries = string.Format("{0}\\Release\\{1}.{2}\\libraries", MainForm.SettingsJSON.LastProject, MainForm.ProjectJSON.Version, MainForm.ProjectJSON.CountChanges);
+            if (Directory.Exists(libraries))
+                Directory.Delete(libraries, true);
         }
         private void ExitForm(object sender, EventArgs e)
         {
